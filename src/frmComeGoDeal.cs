@@ -246,9 +246,8 @@ namespace ERP.Win.MonthDeal
         }
 
         /// <summary>
-        /// The receivables period is read only in receivables mode. In other modes ysYear/ysPeriod
-        /// keep their previous values, which start empty, so the 应收 label shows blank year and
-        /// period.
+        /// Reads the payables, receivables and business periods, whichever ledger the mode closes,
+        /// since 自定义 lets the user switch between the two.
         /// </summary>
         private void getDataValue()
         {
@@ -262,17 +261,14 @@ namespace ERP.Win.MonthDeal
                 table.Add("FCategory", "GL");
                 table.Add("FKey", "FYFCurrPeriod");
                 this.yfPeriod = this.FacadeInit("GettSystemProfile", table).ToString();
-                if (base.formParas.ToString().Trim() == "应收结账")
-                {
-                    table.Clear();
-                    table.Add("FCategory", "GL");
-                    table.Add("FKey", "FYSCurrYear");
-                    this.ysYear = this.FacadeInit("GettSystemProfile", table).ToString();
-                    table.Clear();
-                    table.Add("FCategory", "GL");
-                    table.Add("FKey", "FYSCurrPeriod");
-                    this.ysPeriod = this.FacadeInit("GettSystemProfile", table).ToString();
-                }
+                table.Clear();
+                table.Add("FCategory", "GL");
+                table.Add("FKey", "FYSCurrYear");
+                this.ysYear = this.FacadeInit("GettSystemProfile", table).ToString();
+                table.Clear();
+                table.Add("FCategory", "GL");
+                table.Add("FKey", "FYSCurrPeriod");
+                this.ysPeriod = this.FacadeInit("GettSystemProfile", table).ToString();
                 table.Clear();
                 table.Add("FCategory", "GL");
                 table.Add("FKey", "FCurrYear");
@@ -361,7 +357,7 @@ namespace ERP.Win.MonthDeal
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
             this.rdbGet.AutoSize = true;
-            this.rdbGet.Location = new Point(16, 20);
+            this.rdbGet.Location = new Point(139, 20);
             this.rdbGet.Name = "rdbGet";
             this.rdbGet.Size = new Size(0x47, 0x10);
             this.rdbGet.TabIndex = 1;
