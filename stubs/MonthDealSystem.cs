@@ -20,12 +20,17 @@ namespace MonthDealServer
             this.lines = new List<string>(File.ReadAllLines(dataFile));
         }
 
+        private int IndexOf(string name)
+        {
+            return this.lines.FindIndex(line => line.StartsWith(name + "="));
+        }
+
         /// <summary>
         /// The value stored under name, empty when there is none.
         /// </summary>
         public string Value(string name)
         {
-            int index = this.lines.FindIndex(line => line.StartsWith(name + "="));
+            int index = this.IndexOf(name);
             return index < 0 ? string.Empty : this.lines[index].Substring(name.Length + 1);
         }
 
@@ -34,7 +39,7 @@ namespace MonthDealServer
         /// </summary>
         private void SetValue(string name, string value)
         {
-            this.lines[this.lines.FindIndex(line => line.StartsWith(name + "="))] = name + "=" + value;
+            this.lines[this.IndexOf(name)] = name + "=" + value;
         }
 
         private static Hashtable Success()
