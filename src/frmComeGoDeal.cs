@@ -184,16 +184,12 @@ namespace ERP.Win.MonthDeal
             }
             // The 600 passed here is the per-call limit handed to DoPostBack, which leaves room
             // for a long closing procedure.
-            object obj2 = this.objAccess.DoPostBack("MonthDealSystem", PublicString.UserGuid, MethodName, table, 600, false);
+            object returnValue = this.objAccess.DoPostBack("MonthDealSystem", PublicString.UserGuid, MethodName, table, 600, false);
             if (this.objAccess.HasError)
             {
                 throw new Exception(this.objAccess.Error.Message);
             }
-            if (obj2 == null)
-            {
-                return null;
-            }
-            return obj2;
+            return returnValue;
         }
 
         protected override void Dispose(bool disposing)
@@ -476,10 +472,10 @@ namespace ERP.Win.MonthDeal
                         // from the server is a reason to refuse, and it is shown as is.
                         table.Add("FType", "2");
                         table.Add("ClientDate", PublicString.ClientDate.ToString("yyyy-MM-dd"));
-                        string str = this.FacadeInit("MonthDealCheck", table) as string;
-                        if (str.Length > 0)
+                        string refusal = this.FacadeInit("MonthDealCheck", table) as string;
+                        if (refusal.Length > 0)
                         {
-                            base.ShowMessage(str);
+                            base.ShowMessage(refusal);
                             return;
                         }
                         this.btnOk.Enabled = false;

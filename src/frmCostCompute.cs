@@ -9,7 +9,7 @@ namespace ERP.Win.MonthDeal
 {
     public partial class frmCostCompute : FormBase
     {
-        #region Desiner
+        #region Designer
         public frmCostCompute()
         {
             InitializeComponent();
@@ -356,7 +356,7 @@ namespace ERP.Win.MonthDeal
             // The accesser is created again if formLoad did not run or failed before assigning it.
             if (this.accesser == null)
             {
-                this.accesser = new Romens.RCP.NET.NetAccesser(facadeURL, linkType);
+                this.accesser = new NetAccesser(facadeURL, linkType);
             }
             Object returnValue = accesser.DoPostBack("MonthDealSystem", PublicString.UserGuid, MethodName, table, 600, false);
             // Server errors are reported through HasError rather than thrown, so they must be
@@ -365,13 +365,7 @@ namespace ERP.Win.MonthDeal
             {
                 throw new Exception(accesser.Error.Message);
             }
-
-            if (returnValue == null)
-            {
-                return null;
-            }
-            else
-            { return returnValue; }
+            return returnValue;
         }
     }
 }
